@@ -34,14 +34,14 @@ public partial class PauseControl : MonoBehaviour
 		// timeScale persists across loads, so it is reset before the next scene starts.
 		Time.timeScale = 1f;
 		AudioListener.pause = soundFlag;
-		Application.LoadLevel("LevelsMenu");
+		Application.LoadLevel("Menu");
 	}
 
 	public virtual void Restart()
 	{
 		Time.timeScale = 1f;
 		AudioListener.pause = soundFlag;
-		Application.LoadLevel("NewWorld");
+		Application.LoadLevel("Game");
 	}
 
 	public virtual void Main()
