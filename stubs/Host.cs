@@ -65,9 +65,11 @@ namespace UnityEngine
 			foreach (Wait w in waits.Where(w => w.due <= time).ToArray())
 			{
 				waits.Remove(w);
-				if (w.owner && w.routine != null)
+				if (!w.owner)
+					continue;
+				if (w.routine != null)
 					Resume(w.owner, w.routine);
-				else if (w.owner)
+				else
 					Call(w.owner, w.method);
 			}
 			Send("LateUpdate");
