@@ -83,8 +83,9 @@ public static class Program
 			s.Append(o.name + " at " + o.transform.position + " turned " + o.transform.eulerAngles);
 			if (o.light)
 				s.Append(o.light.enabled ? ", light on" : ", light off");
-			if (o.GetComponent<Renderer>())
-				s.Append(", colour " + o.GetComponent<Renderer>().material.color);
+			Renderer renderer = o.GetComponent<Renderer>();
+			if (renderer)
+				s.Append(", colour " + renderer.material.color);
 			s.AppendLine();
 		}
 		s.AppendLine("drawn:");

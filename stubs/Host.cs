@@ -104,9 +104,8 @@ namespace UnityEngine
 
 		static void Send(string method)
 		{
-			foreach (MonoBehaviour b in Behaviours())
-				if (b && b.enabled)
-					Call(b, method);
+			foreach (GameObject o in scene.ToArray())
+				Send(o, method);
 		}
 
 		static MonoBehaviour[] Behaviours()
