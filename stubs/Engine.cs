@@ -6,7 +6,17 @@ namespace UnityEngine
 {
 	public static class Screen
 	{
-		public static int width = 1300, height = 700;
+		internal static int setWidth = 1300, setHeight = 700; // the host may set them
+		public static int width { get { return Read(setWidth); } }
+		public static int height { get { return Read(setHeight); } }
+
+		// As in Unity, a script's constructor may not read the screen: Awake and Start may.
+		static int Read(int size)
+		{
+			if (Host.constructing)
+				throw new InvalidOperationException("Screen may not be read in a MonoBehaviour constructor: read it in Awake or Start");
+			return size;
+		}
 	}
 
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }

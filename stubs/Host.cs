@@ -25,6 +25,7 @@ namespace UnityEngine
 		public static bool press, quit;
 		static GameObject over;
 		internal static int? next;
+		internal static bool constructing; // a component's constructor is running
 		internal static float time;
 		internal static readonly List<Wait> waits = new List<Wait>();
 

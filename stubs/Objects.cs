@@ -3,6 +3,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 
 namespace UnityEngine
 {
@@ -40,9 +42,20 @@ namespace UnityEngine
 			Host.scene.Add(this);
 		}
 
+		// A constructor's fault is logged and the component stays with the fields it had set, as in Unity.
 		public T AddComponent<T>() where T : Component, new()
 		{
-			T c = new T();
+			T c = (T)RuntimeHelpers.GetUninitializedObject(typeof(T));
+			Host.constructing = true;
+			try
+			{
+				typeof(T).GetConstructor(Type.EmptyTypes).Invoke(c, null);
+			}
+			catch (TargetInvocationException e)
+			{
+				Debug.LogError(e.InnerException);
+			}
+			Host.constructing = false;
 			c.gameObject = this;
 			components.Add(c);
 			return c;

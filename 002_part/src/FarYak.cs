@@ -15,12 +15,6 @@ public partial class FarYak : MonoBehaviour
 
 	public FarYak()
 	{
-		// These fields read Screen at construction. Start then overrides the position and size, so
-		// only constSizeX/Y and Sw/Sh carry through.
-		constSizeX = Screen.height / 5;
-		constSizeY = constSizeX;
-		Sw = Screen.width;
-		Sh = Screen.height;
 		xPx = Sw * 11 / 26;
 		yPy = Sh * 1 / 14;
 		sizeX = 40;
@@ -29,6 +23,11 @@ public partial class FarYak : MonoBehaviour
 
 	public virtual void Start()
 	{
+		// A constructor may not read Screen, so its size is taken here.
+		constSizeX = Screen.height / 5;
+		constSizeY = constSizeX;
+		Sw = Screen.width;
+		Sh = Screen.height;
 		// Placed at column 1 of 26 and row 3.5 of 14, sized at one fifth of the screen height.
 		xPx = (int)(Sw * 1 / 26);
 		yPy = (int)((Sh * 3.5f) / 14);

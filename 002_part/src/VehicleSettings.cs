@@ -16,18 +16,18 @@ public partial class VehicleSettings : MonoBehaviour
 	{
 		fontSize = 18;
 		guiColor = new Color32((byte)(((int)(255))), (byte)(((int)(255))), (byte)(((int)(255))), (byte)(((int)(100))));
-		// Button rects use Screen size at construction time and are not recomputed after a
-		// resolution change.
-		btn_1 = new Rect((int)(Screen.width * 10 / 26), (int)(Screen.height * 12 / 14), 40, 40);
-		btn_2 = new Rect((int)(Screen.width * 12 / 26), (int)(Screen.height * 12 / 14), 40, 40);
-		btn_3 = new Rect((int)(Screen.width * 14 / 26), (int)(Screen.height * 12 / 14), 40, 40);
-		btn_4 = new Rect((int)(Screen.width * 16 / 26), (int)(Screen.height * 12 / 14), 50, 40);
 		// The label starts as "Front" regardless of the car's actual hasTractionModes value.
 		modeText = "Front";
 	}
 
 	public virtual void Start()
 	{
+		// Button rects use Screen size at Start and are not recomputed after a
+		// resolution change.
+		btn_1 = new Rect((int)(Screen.width * 10 / 26), (int)(Screen.height * 12 / 14), 40, 40);
+		btn_2 = new Rect((int)(Screen.width * 12 / 26), (int)(Screen.height * 12 / 14), 40, 40);
+		btn_3 = new Rect((int)(Screen.width * 14 / 26), (int)(Screen.height * 12 / 14), 40, 40);
+		btn_4 = new Rect((int)(Screen.width * 16 / 26), (int)(Screen.height * 12 / 14), 50, 40);
 		// Requires an object tagged "Car" with a CarSettings component. Without it, vehicle stays
 		// null and the buttons fail.
 		vehicle = (CarSettings)GameObject.FindGameObjectWithTag("Car").GetComponent("CarSettings");
