@@ -20,9 +20,9 @@ public partial class Ayna : MonoBehaviour
 	{
 		// All three follow scripts are looked up on the one object named "Main Camera", so that
 		// object must carry each of them or the toggle below has nothing to switch.
-		m_Camera_1 = ((CamSmoothFollow)GameObject.Find("Main Camera").GetComponent<CamSmoothFollow>());
-		m_Camera_2 = ((CamSmoothFollow_2)GameObject.Find("Main Camera").GetComponent<CamSmoothFollow_2>());
-		m_Camera_3 = ((CamSmoothFollow_3)GameObject.Find("Main Camera").GetComponent<CamSmoothFollow_3>());
+		m_Camera_1 = GameObject.Find("Main Camera").GetComponent<CamSmoothFollow>();
+		m_Camera_2 = GameObject.Find("Main Camera").GetComponent<CamSmoothFollow_2>();
+		m_Camera_3 = GameObject.Find("Main Camera").GetComponent<CamSmoothFollow_3>();
 	}
 
 	public virtual void Start()
@@ -36,10 +36,10 @@ public partial class Ayna : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		bool flag = true;
-		if (((Settings)(this.gameObject.GetComponent(typeof(Settings))) as Settings).isSetting)
+		if ((this.gameObject.GetComponent(typeof(Settings)) as Settings).isSetting)
 		{
 			GUI.backgroundColor = Color.clear;
-			GUI.color = new Color32((byte)(((int)(255))), (byte)(((int)(255))), (byte)(((int)(255))), (byte)(((int)(100))));
+			GUI.color = new Color32(255, 255, 255, 100);
 			// Screen is split into a 26 by 14 grid, so x and y are grid cells. For example, x = 4
 			// on a 1300 px wide screen gives 200 px.
 			if (GUI.Button(new Rect((Screen.width * x) / 26, (Screen.height * y) / 14, Screen.height / 5.5f, Screen.height / 5.5f), textureAyna))

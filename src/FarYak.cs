@@ -29,7 +29,7 @@ public partial class FarYak : MonoBehaviour
 		Sw = Screen.width;
 		Sh = Screen.height;
 		// Placed at column 1 of 26 and row 3.5 of 14, sized at one fifth of the screen height.
-		xPx = (int)(Sw * 1 / 26);
+		xPx = Sw * 1 / 26;
 		yPy = (int)((Sh * 3.5f) / 14);
 		sizeX = constSizeX;
 		sizeY = constSizeY;

@@ -21,16 +21,16 @@ public partial class Pause : MonoBehaviour
 		GUI.backgroundColor = Color.clear;
 		int num;
 		num = 125;
-		GUI.color = new Color32((byte)(((int)(255))), (byte)(((int)(255))), (byte)(((int)(255))), (byte)(((int)(num))));
+		GUI.color = new Color32(255, 255, 255, (byte)num);
 		// Toggling pause also closes the settings panel.
-		if (GUI.Button(new Rect((((int)(Screen.width * 22 / 26))), (((int)(Screen.height * 3 / 14))), Screen.height / 5.5f, Screen.height / 5.5f), bg_texture))
+		if (GUI.Button(new Rect(Screen.width * 22 / 26, Screen.height * 3 / 14, Screen.height / 5.5f, Screen.height / 5.5f), bg_texture))
 		{
-			((Settings)(setting.GetComponent(typeof(Settings))) as Settings).isSetting = false;
+			(setting.GetComponent(typeof(Settings)) as Settings).isSetting = false;
 			isPause = !isPause;
 			if (!isPause)
 			{
 				Time.timeScale = 1f;
-				if (((Ses)(setting.GetComponent(typeof(Ses))) as Ses).isSound)
+				if ((setting.GetComponent(typeof(Ses)) as Ses).isSound)
 				{
 					// Audio is only unpaused if the sound toggle is on, so muting survives a
 					// resume.

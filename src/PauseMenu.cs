@@ -24,13 +24,13 @@ public partial class PauseMenu : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		// Logs every OnGUI call, which happens several times per frame.
-		Debug.LogError("pause menu:" + ((Pause)(gameObject.GetComponent(typeof(Pause))) as Pause).isPause);
-		if (((Pause)(gameObject.GetComponent(typeof(Pause))) as Pause).isPause)
+		Debug.LogError("pause menu:" + (gameObject.GetComponent(typeof(Pause)) as Pause).isPause);
+		if ((gameObject.GetComponent(typeof(Pause)) as Pause).isPause)
 		{
 			GUI.backgroundColor = Color.clear;
 			int num;
 			num = 125;
-			GUI.color = new Color32((byte)(((int)(255))), (byte)(((int)(255))), (byte)(((int)(255))), (byte)(((int)(num))));
+			GUI.color = new Color32(255, 255, 255, (byte)num);
 			// setRect must hold at least three entries: restart, resume and exit, in that order.
 			// Each entry is a cell on the 26 by 14 grid.
 			if (GUI.Button(new Rect((Screen.width * setRect[0].x) / 26, (Screen.height * setRect[0].y) / 14, Screen.height / 5.5f, Screen.height / 5.5f), textureRepeat))
@@ -38,35 +38,35 @@ public partial class PauseMenu : MonoBehaviour
 				// timeScale persists across level loads, so it is reset before reloading.
 				// Otherwise the new scene would start frozen.
 				Time.timeScale = 1;
-				if (((Ses)(setting.GetComponent(typeof(Ses))) as Ses).isSound)
+				if ((setting.GetComponent(typeof(Ses)) as Ses).isSound)
 				{
 					AudioListener.pause = false;
 				}
 				Debug.LogError("RESTART");
 				Application.LoadLevel(Application.loadedLevel);
-				((Pause)(gameObject.GetComponent(typeof(Pause))) as Pause).isPause = false;
+				(gameObject.GetComponent(typeof(Pause)) as Pause).isPause = false;
 			}
 			if (GUI.Button(new Rect((Screen.width * setRect[1].x) / 26, (Screen.height * setRect[1].y) / 14, Screen.height / 5.5f, Screen.height / 5.5f), textureResume))
 			{
 				Time.timeScale = 1;
-				if (((Ses)(setting.GetComponent(typeof(Ses))) as Ses).isSound)
+				if ((setting.GetComponent(typeof(Ses)) as Ses).isSound)
 				{
 					AudioListener.pause = false;
 				}
 				Debug.LogError("RESUME");
-				((Pause)(gameObject.GetComponent(typeof(Pause))) as Pause).isPause = false;
+				(gameObject.GetComponent(typeof(Pause)) as Pause).isPause = false;
 			}
 			// Exit follows the same reset as restart, then loads the scene named "Menu".
 			if (GUI.Button(new Rect((Screen.width * setRect[2].x) / 26, (Screen.height * setRect[2].y) / 14, Screen.height / 5.5f, Screen.height / 5.5f), textureExit))
 			{
 				Time.timeScale = 1;
-				if (((Ses)(setting.GetComponent(typeof(Ses))) as Ses).isSound)
+				if ((setting.GetComponent(typeof(Ses)) as Ses).isSound)
 				{
 					AudioListener.pause = false;
 				}
 				Debug.LogError("EXIT");
 				Application.LoadLevel("Menu");
-				((Pause)(gameObject.GetComponent(typeof(Pause))) as Pause).isPause = false;
+				(gameObject.GetComponent(typeof(Pause)) as Pause).isPause = false;
 			}
 		}
 	}

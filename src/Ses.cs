@@ -42,13 +42,13 @@ public partial class Ses : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		bool flag = true;
-		Debug.LogError(string.Empty + ((Settings)(this.gameObject.GetComponent(typeof(Settings))) as Settings).isSetting);
-		if (((Settings)(this.gameObject.GetComponent(typeof(Settings))) as Settings).isSetting)
+		Debug.LogError(string.Empty + (this.gameObject.GetComponent(typeof(Settings)) as Settings).isSetting);
+		if ((this.gameObject.GetComponent(typeof(Settings)) as Settings).isSetting)
 		{
 			GUI.backgroundColor = Color.clear;
 			int num;
 			num = 125;
-			GUI.color = new Color32((byte)(((int)(255))), (byte)(((int)(255))), (byte)(((int)(255))), (byte)(((int)(num))));
+			GUI.color = new Color32(255, 255, 255, (byte)num);
 			// The two branches differ only in the texture shown. Each press flips both the
 			// listener and isSound.
 			if (isSound)

@@ -25,11 +25,11 @@ public partial class Settings : MonoBehaviour
 		GUI.backgroundColor = Color.clear;
 		int num;
 		num = 125;
-		GUI.color = new Color32((byte)(((int)(255))), (byte)(((int)(255))), (byte)(((int)(255))), (byte)(((int)(num))));
+		GUI.color = new Color32(255, 255, 255, (byte)num);
 		// The settings button is hidden while paused, so settings cannot open over the pause menu.
 		if (!((Pause)pauseObj.GetComponent(typeof(Pause))).isPause)
 		{
-			if (GUI.Button(new Rect((((int)(Screen.width * 1 / 26))), (((int)(Screen.height * 3 / 14))), Screen.height / 5.5f, Screen.height / 5.5f), settingTexture))
+			if (GUI.Button(new Rect(Screen.width * 1 / 26, Screen.height * 3 / 14, Screen.height / 5.5f, Screen.height / 5.5f), settingTexture))
 			{
 				// Ayna and Ses only draw while isSetting is true.
 				isSetting = !isSetting;

@@ -15,7 +15,7 @@ public partial class VehicleSettings : MonoBehaviour
 	public VehicleSettings()
 	{
 		fontSize = 18;
-		guiColor = new Color32((byte)(((int)(255))), (byte)(((int)(255))), (byte)(((int)(255))), (byte)(((int)(100))));
+		guiColor = new Color32(255, 255, 255, 100);
 		// The label starts as "Front" regardless of the car's actual hasTractionModes value.
 		modeText = "Front";
 	}
@@ -24,10 +24,10 @@ public partial class VehicleSettings : MonoBehaviour
 	{
 		// Button rects use Screen size at Start and are not recomputed after a
 		// resolution change.
-		btn_1 = new Rect((int)(Screen.width * 10 / 26), (int)(Screen.height * 12 / 14), 40, 40);
-		btn_2 = new Rect((int)(Screen.width * 12 / 26), (int)(Screen.height * 12 / 14), 40, 40);
-		btn_3 = new Rect((int)(Screen.width * 14 / 26), (int)(Screen.height * 12 / 14), 40, 40);
-		btn_4 = new Rect((int)(Screen.width * 16 / 26), (int)(Screen.height * 12 / 14), 50, 40);
+		btn_1 = new Rect(Screen.width * 10 / 26, Screen.height * 12 / 14, 40, 40);
+		btn_2 = new Rect(Screen.width * 12 / 26, Screen.height * 12 / 14, 40, 40);
+		btn_3 = new Rect(Screen.width * 14 / 26, Screen.height * 12 / 14, 40, 40);
+		btn_4 = new Rect(Screen.width * 16 / 26, Screen.height * 12 / 14, 50, 40);
 		// Requires an object tagged "Car" with a CarSettings component. Without it, vehicle stays
 		// null and the buttons fail.
 		vehicle = (CarSettings)GameObject.FindGameObjectWithTag("Car").GetComponent("CarSettings");

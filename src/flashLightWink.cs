@@ -19,7 +19,7 @@ public partial class flashLightWink : MonoBehaviour
 	{
 		// The first flash comes after a full timeDelay.
 		timeLeft = timeDelay;
-		light_ = (Light)(gameObject.GetComponent(typeof(Light)) as Light);
+		light_ = gameObject.GetComponent(typeof(Light)) as Light;
 		light_.enabled = false;
 	}
 

@@ -32,7 +32,7 @@ public partial class setLabel : MonoBehaviour
 		int xPx;
 		xPx = w * 21 / 26;
 		int yPx;
-		yPx = (int)(h * 11 / 14);
+		yPx = h * 11 / 14;
 		int sizeX;
 		sizeX = x;
 		int sizeYfixed;
