@@ -35,7 +35,6 @@ public partial class Ayna : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		if ((this.gameObject.GetComponent(typeof(Settings)) as Settings).isSetting)
 		{
 			GUI.backgroundColor = Color.clear;
@@ -46,7 +45,7 @@ public partial class Ayna : MonoBehaviour
 			{
 				// Cycles views 1 to 2 to 3 and back to 1. If none of the three is enabled, the
 				// press does nothing.
-				if (m_Camera_1.enabled == flag)
+				if (m_Camera_1.enabled)
 				{
 					m_Camera_1.enabled = false;
 					m_Camera_2.enabled = true;
@@ -54,7 +53,7 @@ public partial class Ayna : MonoBehaviour
 				}
 				else
 				{
-					if (m_Camera_2.enabled == flag)
+					if (m_Camera_2.enabled)
 					{
 						m_Camera_1.enabled = false;
 						m_Camera_2.enabled = false;
@@ -62,7 +61,7 @@ public partial class Ayna : MonoBehaviour
 					}
 					else
 					{
-						if (m_Camera_3.enabled == flag)
+						if (m_Camera_3.enabled)
 						{
 							m_Camera_1.enabled = true;
 							m_Camera_2.enabled = false;

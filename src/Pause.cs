@@ -19,9 +19,7 @@ public partial class Pause : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.backgroundColor = Color.clear;
-		int num;
-		num = 125;
-		GUI.color = new Color32(255, 255, 255, (byte)num);
+		GUI.color = new Color32(255, 255, 255, 125);
 		// Toggling pause also closes the settings panel.
 		if (GUI.Button(new Rect(Screen.width * 22 / 26, Screen.height * 3 / 14, Screen.height / 5.5f, Screen.height / 5.5f), bg_texture))
 		{

@@ -28,9 +28,7 @@ public partial class PauseMenu : MonoBehaviour
 		if ((gameObject.GetComponent(typeof(Pause)) as Pause).isPause)
 		{
 			GUI.backgroundColor = Color.clear;
-			int num;
-			num = 125;
-			GUI.color = new Color32(255, 255, 255, (byte)num);
+			GUI.color = new Color32(255, 255, 255, 125);
 			// setRect must hold at least three entries: restart, resume and exit, in that order.
 			// Each entry is a cell on the 26 by 14 grid.
 			if (GUI.Button(new Rect((Screen.width * setRect[0].x) / 26, (Screen.height * setRect[0].y) / 14, Screen.height / 5.5f, Screen.height / 5.5f), textureRepeat))

@@ -43,10 +43,8 @@ public partial class RotateScript : MonoBehaviour
 			}
 			timeLeft = timeDelay;
 		}
-		Vector3 vector;
-		vector = new Vector3();
-		Vector3 vector2;
-		vector2 = new Vector3();
+		Vector3 vector = new Vector3();
+		Vector3 vector2 = new Vector3();
 		// Only the first set axis is used, in the order X, Y, Z. If none is set, the vectors stay
 		// zero and nothing turns.
 		if (isX)

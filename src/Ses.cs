@@ -41,14 +41,11 @@ public partial class Ses : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		Debug.LogError(string.Empty + (this.gameObject.GetComponent(typeof(Settings)) as Settings).isSetting);
 		if ((this.gameObject.GetComponent(typeof(Settings)) as Settings).isSetting)
 		{
 			GUI.backgroundColor = Color.clear;
-			int num;
-			num = 125;
-			GUI.color = new Color32(255, 255, 255, (byte)num);
+			GUI.color = new Color32(255, 255, 255, 125);
 			// The two branches differ only in the texture shown. Each press flips both the
 			// listener and isSound.
 			if (isSound)
@@ -57,7 +54,7 @@ public partial class Ses : MonoBehaviour
 				{
 					// Follows the listener's actual pause state rather than isSound, so the two
 					// can drift apart if something else pauses audio.
-					if (AudioListener.pause == flag)
+					if (AudioListener.pause)
 					{
 						startSound();
 					}
@@ -72,7 +69,7 @@ public partial class Ses : MonoBehaviour
 			{
 				if (GUI.Button(new Rect((Screen.width * x) / 26, (Screen.height * y) / 14, Screen.height / 5.5f, Screen.height / 5.5f), textureClose))
 				{
-					if (AudioListener.pause == flag)
+					if (AudioListener.pause)
 					{
 						startSound();
 					}

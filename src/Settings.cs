@@ -23,9 +23,7 @@ public partial class Settings : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.backgroundColor = Color.clear;
-		int num;
-		num = 125;
-		GUI.color = new Color32(255, 255, 255, (byte)num);
+		GUI.color = new Color32(255, 255, 255, 125);
 		// The settings button is hidden while paused, so settings cannot open over the pause menu.
 		if (!((Pause)pauseObj.GetComponent(typeof(Pause))).isPause)
 		{
