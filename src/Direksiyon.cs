@@ -47,30 +47,23 @@ public partial class Direksiyon : MonoBehaviour
 
 	public virtual void Update()
 	{
-		Vector2 _parmakPozisyonu;
 		if (direksiyonTutuluyor)
 		{
-			_parmakPozisyonu = new Vector2();
+			Vector2 _parmakPozisyonu = new Vector2();
+			foreach (Touch parmak in Input.touches)
 			{
-				var _ayA10 = Input.touches;
-				var _ayO10 = 0;
-				for (; _ayO10 < _ayA10.Length; _ayO10++)
+				if (parmak.fingerId == parmakId)
 				{
-					var gecici = _ayA10[_ayO10];
-					if (gecici.fingerId == parmakId)
+					_parmakPozisyonu = parmak.position;
+					if (parmak.phase == TouchPhase.Ended | parmak.phase == TouchPhase.Canceled)
 					{
-						_parmakPozisyonu = gecici.position;
-						if (gecici.phase == TouchPhase.Ended | gecici.phase == TouchPhase.Canceled)
-						{
-							direksiyonTutuluyor = false;
-						}
+						direksiyonTutuluyor = false;
 					}
 				}
 			}
-			float _aciDegeri;
 			// Vector2.Angle is unsigned (0 to 180), so the finger's side of the centre picks the
 			// sign below.
-			_aciDegeri = Vector2.Angle(Vector2.up, (_parmakPozisyonu - direksiyonMerkez));
+			float _aciDegeri = Vector2.Angle(Vector2.up, (_parmakPozisyonu - direksiyonMerkez));
 			// Touches within 20 px of the centre are ignored, because the angle there jumps wildly
 			// between frames.
 			if (!(Vector2.Distance(_parmakPozisyonu, direksiyonMerkez) <= 20f))
@@ -102,22 +95,17 @@ public partial class Direksiyon : MonoBehaviour
 		}
 		else
 		{
+			foreach (Touch parmak in Input.touches)
 			{
-				var _ayA11 = Input.touches;
-				var _ayO11 = 0;
-				for (; _ayO11 < _ayA11.Length; _ayO11++)
+				if (parmak.phase == TouchPhase.Began)
 				{
-					var parmak = _ayA11[_ayO11];
-					if (parmak.phase == TouchPhase.Began)
+					// Touch y is flipped to compare against the GUI-space rect.
+					if (direksiyonKonum.Contains(new Vector2(parmak.position.x, Screen.height - parmak.position.y)))
 					{
-						// Touch y is flipped to compare against the GUI-space rect.
-						if (direksiyonKonum.Contains(new Vector2(parmak.position.x, Screen.height - parmak.position.y)))
-						{
-							direksiyonTutuluyor = true;
-							// Seeds the old angle so the first held frame adds no jump.
-							direksiyonEskiEgim = Vector2.Angle(Vector2.up, (parmak.position - direksiyonMerkez));
-							parmakId = parmak.fingerId;
-						}
+						direksiyonTutuluyor = true;
+						// Seeds the old angle so the first held frame adds no jump.
+						direksiyonEskiEgim = Vector2.Angle(Vector2.up, (parmak.position - direksiyonMerkez));
+						parmakId = parmak.fingerId;
 					}
 				}
 			}
@@ -126,8 +114,7 @@ public partial class Direksiyon : MonoBehaviour
 			// would overshoot.
 			if (!Mathf.Approximately(0, direksiyonEgim))
 			{
-				float _duzelmePayi;
-				_duzelmePayi = direksiyonDuzelmeHizi * Time.deltaTime;
+				float _duzelmePayi = direksiyonDuzelmeHizi * Time.deltaTime;
 				if (!(Mathf.Abs(_duzelmePayi) <= Mathf.Abs(direksiyonEgim)))
 				{
 					direksiyonEgim = 0;
@@ -149,17 +136,12 @@ public partial class Direksiyon : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		Matrix4x4 _eskiMatris;
-		_eskiMatris = GUI.matrix;
+		Matrix4x4 _eskiMatris = GUI.matrix;
 		// The GUI is rotated by the negated tilt around the rect centre plus deltaPivot. The
 		// matrix is restored after drawing so other GUI is not rotated.
 		GUIUtility.RotateAroundPivot(-direksiyonEgim, direksiyonKonum.center + deltaPivot);
-		float _ata;
-		_ata = 0.47f;
-		Color _renk;
-		_renk = GUI.color;
-		float _ataGrup;
-		_renk.a = _ataGrup = _ata;
+		Color _renk = GUI.color;
+		_renk.a = 0.47f;
 		GUI.color = _renk;
 		GUI.DrawTexture(direksiyonKonum, direksiyonTexture);
 		GUI.matrix = _eskiMatris;
